@@ -1,0 +1,1 @@
+CREATE TABLE ReportData (id integer PRIMARY KEY, Status varchar(5) NOT NULL DEFAULT 'False');
