@@ -58,39 +58,41 @@ namespace GridUpdate
             try
             {
                 string status = string.Empty;
-                SqlConnection conn = new SqlConnection(Constr);
-                string s1 = "Select status from ReportData Where id=@id";
-                SqlCommand cmd1 = new SqlCommand(s1, conn);
-                cmd1.Parameters.AddWithValue("@id", eid);
-                conn.Open();
-                SqlDataReader da = cmd1.ExecuteReader();
-                while (da.Read())
+                using (SqlConnection conn = new SqlConnection(Constr))
                 {
-                    status = da["status"].ToString();
-                    conn.Close();
+                    string s1 = "Select status from ReportData Where id=@id";
+                    SqlCommand cmd1 = new SqlCommand(s1, conn);
+                    cmd1.Parameters.AddWithValue("@id", eid);
+                    conn.Open();
+                    SqlDataReader da = cmd1.ExecuteReader();
+                    if (da.Read())
+                    {
+                        status = da["status"].ToString();
+                        conn.Close();
 
-                    if (status == "False")
-                    {
-                        using (SqlConnection con = new SqlConnection(Constr))
+                        if (status == "False")
                         {
-                            string ss = "update ReportData set Status='True' where id=@id";
-                            con.Open();
-                            SqlCommand cmd = new SqlCommand(ss, con);
-                            cmd.Parameters.AddWithValue("@id", eid);
-                            cmd.ExecuteNonQuery();
-                            con.Close();
+                            using (SqlConnection con = new SqlConnection(Constr))
+                            {
+                                string ss = "update ReportData set Status='True' where id=@id";
+                                con.Open();
+                                SqlCommand cmd = new SqlCommand(ss, con);
+                                cmd.Parameters.AddWithValue("@id", eid);
+                                cmd.ExecuteNonQuery();
+                                con.Close();
+                            }
                         }
-                    }
-                    else
-                    {
-                        using (SqlConnection con = new SqlConnection(Constr))
+                        else
                         {
-                            string ss = "update ReportData set Status='False' where id=@id";
-                            con.Open();
-                            SqlCommand cmd = new SqlCommand(ss, con);
-                            cmd.Parameters.AddWithValue("@id", eid);
-                            cmd.ExecuteNonQuery();
-                            con.Close();
+                            using (SqlConnection con = new SqlConnection(Constr))
+                            {
+                                string ss = "update ReportData set Status='False' where id=@id";
+                                con.Open();
+                                SqlCommand cmd = new SqlCommand(ss, con);
+                                cmd.Parameters.AddWithValue("@id", eid);
+                                cmd.ExecuteNonQuery();
+                                con.Close();
+                            }
                         }
                     }
                 }
@@ -98,7 +100,7 @@ namespace GridUpdate
 
             catch (Exception)
             {
-
+                throw;
             }
         }
     }

@@ -24,10 +24,11 @@ toggle()
 }
 for i in $(seq 120); do curl -sf -o /dev/null $url && break; sleep 1; done
 check grid "$(grid)" "3 False off 2 False off 1 True on"
-toggle 2 > /dev/null
-check "False to True" "$(grid)" "3 False off 2 True on 1 True on"
+check "False to True" "$(toggle 2) $(grid)" "200 3 False off 2 True on 1 True on"
 toggle 1 > /dev/null
 check "True to False" "$(grid)" "3 False off 2 True on 1 False off"
 check "unknown eid" "$(toggle 99) $(grid)" "200 3 False off 2 True on 1 False off"
+sqlite3 $db "drop table ReportData"
+check "failed toggle" "$(toggle 1)" 500
 echo "$passed passed, $failed failed"
 [ $failed = 0 ]
