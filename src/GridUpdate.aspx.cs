@@ -64,10 +64,10 @@ namespace GridUpdate
                     SqlCommand cmd1 = new SqlCommand(s1, conn);
                     cmd1.Parameters.AddWithValue("@id", eid);
                     conn.Open();
-                    SqlDataReader da = cmd1.ExecuteReader();
-                    if (da.Read())
+                    SqlDataReader reader = cmd1.ExecuteReader();
+                    if (reader.Read())
                     {
-                        status = da["status"].ToString();
+                        status = reader["status"].ToString();
                         conn.Close();
 
                         if (status == "False")
